@@ -27,7 +27,7 @@ public class PT1Controller : IDisposable {
 		return channels.TryGetValue(station, out channel) ? channel : null;
 	}
 	public void AddSchedule(ScheduleEntry entry) {
-		Console.WriteLine("add " + entry.id + " ch" + entry.channel + " " + entry.startDateTime.ToString("yyyy/MM/dd HH:mm") + " " + entry.length + "min " + entry.title);
+		Console.WriteLine("add " + entry.id + " ch" + entry.channel + " " + entry.startDateTime.ToString("yyyy'/'MM'/'dd HH':'mm") + " " + entry.length + "min " + entry.title);
 		schedule.Add(entry);
 	}
 	public ScheduleEntry FindSchedule(Predicate<ScheduleEntry> match) {
