@@ -91,8 +91,7 @@ namespace PT1Sched {
 		}
 
 		public override bool ExistReservation(string title, string uniqueID) {
-			ScheduleEntry scheduleEntry = PT1Controller.FindSchedule(delegate(ScheduleEntry entry) { return entry.id == uniqueID; });
-			return (scheduleEntry != null);
+			return PT1Controller.FindSchedule(delegate(ScheduleEntry entry) { return entry.id == uniqueID; }) != null;
 		}
 	}
 }
